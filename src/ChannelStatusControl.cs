@@ -212,7 +212,7 @@ namespace Pololu.SimpleMotorController.SmcConfigurationUtility
             // 
             // ChannelStatusControl
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 16F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.scaledValueBox);
             this.Controls.Add(this.rawValueBox);

@@ -183,7 +183,7 @@ namespace Pololu.SimpleMotorController.SmcConfigurationUtility
             // DeviceInfo
             // 
             this.AcceptButton = this.okButton;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 16F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(379, 157);
             this.Controls.Add(this.lastReset);

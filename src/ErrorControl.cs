@@ -147,7 +147,7 @@ namespace Pololu.SimpleMotorController.SmcConfigurationUtility
             // 
             // ErrorControl
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 16F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.occurredCount);
             this.Controls.Add(this.stoppingLabel);
