@@ -56,7 +56,7 @@ namespace Pololu.SimpleMotorController.SmcConfigurationUtility
         /// </summary>
         private void InitializeComponent()
         {
-            System.Windows.Forms.Label model_label;
+            System.Windows.Forms.Label modelLabel;
             System.Windows.Forms.Label firmwareVersionLabel;
             System.Windows.Forms.Label serialNumberLabel;
             System.Windows.Forms.Label lastResetLabel;
@@ -67,7 +67,7 @@ namespace Pololu.SimpleMotorController.SmcConfigurationUtility
             this.firmwareVersion = new TextBox();
             this.okButton = new System.Windows.Forms.Button();
             this.lastReset = new TextBox();
-            model_label = new System.Windows.Forms.Label();
+            modelLabel = new System.Windows.Forms.Label();
             firmwareVersionLabel = new System.Windows.Forms.Label();
             serialNumberLabel = new System.Windows.Forms.Label();
             lastResetLabel = new System.Windows.Forms.Label();
@@ -75,13 +75,13 @@ namespace Pololu.SimpleMotorController.SmcConfigurationUtility
             // 
             // label6
             // 
-            model_label.AutoSize = true;
-            model_label.Location = new System.Drawing.Point(12, 15);
-            model_label.Margin = new System.Windows.Forms.Padding(3, 6, 3, 0);
-            model_label.Name = "label6";
-            model_label.Size = new System.Drawing.Size(39, 13);
-            model_label.TabIndex = 12;
-            model_label.Text = "Model:";
+            modelLabel.AutoSize = true;
+            modelLabel.Location = new System.Drawing.Point(12, 15);
+            modelLabel.Margin = new System.Windows.Forms.Padding(3, 6, 3, 0);
+            modelLabel.Name = "label6";
+            modelLabel.Size = new System.Drawing.Size(39, 13);
+            modelLabel.TabIndex = 12;
+            modelLabel.Text = "Model:";
             // 
             // firmwareVersionLabel
             // 
@@ -192,7 +192,7 @@ namespace Pololu.SimpleMotorController.SmcConfigurationUtility
             this.Controls.Add(this.model);
             this.Controls.Add(this.serialNumber);
             this.Controls.Add(this.firmwareVersion);
-            this.Controls.Add(model_label);
+            this.Controls.Add(modelLabel);
             this.Controls.Add(firmwareVersionLabel);
             this.Controls.Add(serialNumberLabel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
