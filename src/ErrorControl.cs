@@ -19,8 +19,8 @@ namespace Pololu.SimpleMotorController.SmcConfigurationUtility
 
         public string ErrorName
         {
-            get { return label.Text; }
-            set { label.Text = value; }
+            get { return nameLabel.Text; }
+            set { nameLabel.Text = value; }
         }
 
         public Boolean Stopping
@@ -100,7 +100,7 @@ namespace Pololu.SimpleMotorController.SmcConfigurationUtility
 
         // Component designer variables
         private IContainer components;
-        private Label label;
+        private Label nameLabel;
         private Label stoppingLabel;
         private Label occurredCount;
 
@@ -112,19 +112,19 @@ namespace Pololu.SimpleMotorController.SmcConfigurationUtility
         /// </summary>
         private void InitializeComponent()
         {
-            this.label = new System.Windows.Forms.Label();
+            this.nameLabel = new System.Windows.Forms.Label();
             this.stoppingLabel = new System.Windows.Forms.Label();
             this.occurredCount = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // label
             // 
-            this.label.AutoSize = true;
-            this.label.Location = new System.Drawing.Point(5, 3);
-            this.label.Name = "label";
-            this.label.Size = new System.Drawing.Size(29, 13);
-            this.label.TabIndex = 0;
-            this.label.Text = "label";
+            this.nameLabel.AutoSize = true;
+            this.nameLabel.Location = new System.Drawing.Point(5, 3);
+            this.nameLabel.Name = "label";
+            this.nameLabel.Size = new System.Drawing.Size(29, 13);
+            this.nameLabel.TabIndex = 0;
+            this.nameLabel.Text = "label";
             // 
             // stoppingLabel
             // 
@@ -151,7 +151,7 @@ namespace Pololu.SimpleMotorController.SmcConfigurationUtility
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.occurredCount);
             this.Controls.Add(this.stoppingLabel);
-            this.Controls.Add(this.label);
+            this.Controls.Add(this.nameLabel);
             this.Margin = new System.Windows.Forms.Padding(0);
             this.Name = "ErrorControl";
             this.Padding = new System.Windows.Forms.Padding(3);
